@@ -1,0 +1,13 @@
+using UnityEngine;
+
+public class Menu_Level02BajaPlay : MonoBehaviour 
+{
+	public void OnCollisionEnter(Collision hit) 
+	{
+		// Only the Commander-tagged pointer starts the Baja level two.
+		if(hit.gameObject.tag == "Commander") 
+		{
+			Application.LoadLevel("Level 02 - Baja");
+		}
+	}
+}

@@ -1,0 +1,13 @@
+using UnityEngine;
+
+public class Menu_Level03HatchReplay : MonoBehaviour 
+{
+	public void OnCollisionEnter(Collision hit) 
+	{
+		// Only the Commander-tagged pointer restarts the Hatch level three.
+		if(hit.gameObject.tag == "Commander") 
+		{
+			Application.LoadLevel("Level 03 - Hatch");
+		}
+	}
+}

@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class MissingCheck04Suv : MonoBehaviour {
+	public void OnTriggerEnter(Collider collider) {
+		Debug.Log(collider);
+		// Player entering this checkpoint loads the lose scene with no key check.
+		if(collider.gameObject.tag == "Player") {
+			Application.LoadLevel("Level 04 Suv Lose");
+		}
+	}
+}

@@ -1,0 +1,14 @@
+using UnityEngine;
+
+public class Suv_Selected : MonoBehaviour {
+	
+	public void OnTriggerEnter(Collider collider) 
+		{
+		Debug.Log(collider);
+				// Only the Commander tag picks the SUV. Other colliders are ignored.
+				if (collider.gameObject.tag == "Commander"){
+
+			Application.LoadLevel("Level 04 - Suv");
+		}
+	}
+}
