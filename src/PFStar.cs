@@ -18,7 +18,7 @@ public class PFStar : MonoBehaviour {
         agent.SetDestination(currentTarget.position); 
     }
 
-    public void Updae()
+    public void Update()
     {
         // Within 2 units of the current goal, it swaps to the other target.
         if (agent.remainingDistance < 2f)
