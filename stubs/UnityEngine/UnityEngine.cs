@@ -59,13 +59,6 @@ public sealed class GameObject : Object {
 
 	public static GameObject FindGameObjectWithTag(string tag) => scene.Find(go => go.tag == tag);
 
-	internal static void EndScene() {
-		foreach (GameObject go in scene) {
-			go.destroyed = true;
-		}
-		scene.Clear();
-	}
-
 	public Component AddComponent(Type componentType) {
 		Component component = (Component)Activator.CreateInstance(componentType);
 		component.gameObject = this;
@@ -405,7 +398,9 @@ public static class Application {
 	public static bool quitRequested { get; private set; }
 
 	public static void LoadLevel(string name) {
-		GameObject.EndScene();
+		foreach (GameObject go in GameObject.scene.ToArray()) {
+			Object.Destroy(go);
+		}
 		loadedLevelName = name;
 		Console.WriteLine("Loaded level: " + name);
 	}
