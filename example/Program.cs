@@ -26,7 +26,7 @@ finish.SendMessage("Start");
 GameObject[] keys = new GameObject[4];
 for (int i = 0; i < keys.Length; i++) {
 	keys[i] = new GameObject("Key " + (i + 1));
-	keys[i].AddComponent<AudioSource>();
+	keys[i].AddComponent<AudioSource>().clip = new AudioClip();
 	keys[i].AddComponent<CollectibleScript>();
 	keys[i].SendMessage("Start");
 }

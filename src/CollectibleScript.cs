@@ -52,7 +52,7 @@ public class CollectibleScript : MonoBehaviour {
 			
 			Destroy(gameObject); //destroys this object (to stop double counting)
 
-	    	audio.Play();
+	    	AudioSource.PlayClipAtPoint(audio.clip, transform.position); //plays on after this object is gone
 		}
 	}
 }

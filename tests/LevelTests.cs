@@ -12,7 +12,7 @@ public class LevelTests : SceneTest {
 
 	static CollectibleScript Key() {
 		CollectibleScript key = Script<CollectibleScript>();
-		key.gameObject.AddComponent<AudioSource>();
+		key.gameObject.AddComponent<AudioSource>().clip = new AudioClip();
 		Send(key, "Start");
 		return key;
 	}
@@ -29,7 +29,9 @@ public class LevelTests : SceneTest {
 		Assert.Equal("01", counter.text);
 		Assert.Null(GameObject.Find("CollectibleScript"));
 		Assert.False(key.gameObject);
-		Assert.True(key.audio.isPlaying);
+		AudioSource sound = GameObject.Find("One shot audio").audio;
+		Assert.Same(key.audio.clip, sound.clip);
+		Assert.True(sound.isPlaying);
 	}
 
 	[Fact]

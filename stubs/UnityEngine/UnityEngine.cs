@@ -226,11 +226,30 @@ public class Rigidbody : Component {
 	public Vector3 velocity { get; set; }
 }
 
+public class AudioClip : Object { }
+
+/// <summary>
+/// Nothing is heard: a source plays until its object is destroyed.
+/// </summary>
 public class AudioSource : Behaviour {
-	public bool isPlaying { get; private set; }
+	bool playing;
+
+	public AudioClip clip { get; set; }
+	public bool isPlaying => playing && gameObject;
 
 	public void Play() {
-		isPlaying = true;
+		playing = true;
+	}
+
+	/// <summary>
+	/// Plays the clip from a new object of its own at that position, so it outlives its caller.
+	/// </summary>
+	public static void PlayClipAtPoint(AudioClip clip, Vector3 position) {
+		GameObject sound = new GameObject("One shot audio");
+		sound.transform.position = position;
+		AudioSource source = sound.AddComponent<AudioSource>();
+		source.clip = clip;
+		source.Play();
 	}
 }
 
