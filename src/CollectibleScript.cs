@@ -5,7 +5,6 @@ public class CollectibleScript : MonoBehaviour {
 	private static GameObject player;
 
 	private GameObject uiContainer;
-	private GUIText[] counterArray;
 
 	/// <summary>
 	/// Counter lookup is by name: "Key" matches the child GUIText named "KeyCounter".
