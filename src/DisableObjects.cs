@@ -2,24 +2,24 @@ using UnityEngine;
 
 public class DisableObjects : MonoBehaviour {
 
-	Renderer[] renders;
+	Renderer[] renderers;
 
 	public GameObject theObject;
 
 	void Start () {
 
 		// Renderers are collected once here. Any added later are not affected.
-		var rendererObject = theObject.transform.GetComponentsInChildren(typeof(Renderer));
+		var rendererComponents = theObject.transform.GetComponentsInChildren(typeof(Renderer));
 
-		renders = new Renderer[rendererObject.Length];
+		renderers = new Renderer[rendererComponents.Length];
 
-		for (int i=0; i<rendererObject.Length; i++) {
+		for (int i=0; i<rendererComponents.Length; i++) {
 
-			renders[i] = rendererObject[i] as Renderer;
+			renderers[i] = rendererComponents[i] as Renderer;
 		}
 
-		if (renders == null) {
-			renders = new Renderer[0];
+		if (renderers == null) {
+			renderers = new Renderer[0];
 		}                         
 	}
 
@@ -27,7 +27,7 @@ public class DisableObjects : MonoBehaviour {
 	/// Any collider counts, with no tag check. It hides every collected renderer.
 	/// </summary>
 	void OnTriggerEnter () {
-		foreach (var r in renders) {
+		foreach (var r in renderers) {
 			r.enabled = false;
 		}
 	}
@@ -36,7 +36,7 @@ public class DisableObjects : MonoBehaviour {
 	/// Any exit shows them all again.
 	/// </summary>
 	void OnTriggerExit () {	
-		foreach (var r in renders) {
+		foreach (var r in renderers) {
 			r.enabled = true;
 		}
 	}  
